@@ -2804,7 +2804,7 @@ public class GUIManager : MonoBehaviour
 				}
 				else if (gunvlaues[j].IndexNO == 3)
 				{
-					UpgradeCost.text = "3500";
+					UpgradeCost.text = "3000";
 				}
 			}
 			

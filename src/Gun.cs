@@ -1,0 +1,6 @@
+/// <summary>
+/// An entry of GUIManager.myGuns, which nothing reads.
+/// </summary>
+public class Gun
+{
+}
