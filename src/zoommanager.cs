@@ -15,10 +15,11 @@ public class zoommanager : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Keeps the player of the loaded level: the object that holds its GunHanddle.
+	/// Keeps the player of the loaded level: the object that holds its GunHanddle, or null when the
+	/// scene holds none.
 	/// </summary>
 	public void GetPlayer()
 	{
-		player = GunHanddle.instance.gameObject;
+		player = GunHanddle.instance != null ? GunHanddle.instance.gameObject : null;
 	}
 }

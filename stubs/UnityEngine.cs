@@ -346,9 +346,17 @@ namespace UnityEngine
 		static void Call(MonoBehaviour behaviour, string methodName)
 		{
 			MethodInfo method = behaviour.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-			if (method != null)
+			try
 			{
-				method.Invoke(behaviour, BindingFlags.DoNotWrapExceptions, null, null, null);
+				if (method != null)
+				{
+					method.Invoke(behaviour, BindingFlags.DoNotWrapExceptions, null, null, null);
+				}
+			}
+			catch (Exception e)
+			{
+				// The engine logs an exception thrown by a script and goes on with the frame.
+				Debug.Log(e.GetType().Name + ": " + e.Message);
 			}
 		}
 	}

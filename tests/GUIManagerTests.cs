@@ -152,6 +152,23 @@ public class GUIManagerTests
 	}
 	
 	[Fact]
+	public void AMissionLeftBeforeItsZoomTurnsOnLeavesTheNextMissionsZoomWorking()
+	{
+		StartStory(1);
+		gui.OnQuitInGame();
+		Assert.DoesNotContain("Exception", Printed(() => PlayerLoop.Run(2)));
+		Assert.Equal(GameManager.MainStates.MENU, State);
+		Assert.True(gui.mainMenuObj.activeSelf);
+		Assert.Null(zoommanager.Instance.player);
+		
+		gui.zoomManager.SetActive(false);
+		StartStory(1);
+		PlayerLoop.Run(1.5f);
+		Assert.True(gui.zoomManager.activeSelf);
+		Assert.Same(GunHanddle.instance.gameObject, zoommanager.Instance.player);
+	}
+	
+	[Fact]
 	public void StartGateLetsThroughByGunsOrUpgradesElseOpensTheUpgradePanel()
 	{
 		Prefs.unlockedguns = 3;

@@ -31,7 +31,7 @@ public static class Program
 	}
 	
 	/// <summary>
-	/// Carries out one line; false, with one line said, when it names nothing or lacks its number.
+	/// Carries out one line; false, with one line said, when it names nothing, lacks its number or gives a field a value of another kind.
 	/// </summary>
 	static bool Run(GUIManager gui, string[] words)
 	{
@@ -52,7 +52,15 @@ public static class Program
 		}
 		else if (field != null && words.Length > 1)
 		{
-			field.SetValue(gui, Convert.ChangeType(words [1], field.FieldType, CultureInfo.InvariantCulture));
+			try
+			{
+				field.SetValue(gui, Convert.ChangeType(words [1], field.FieldType, CultureInfo.InvariantCulture));
+			}
+			catch (Exception)
+			{
+				Console.WriteLine("wrong value: " + words [0] + " " + words [1]);
+				return false;
+			}
 		}
 		else if (method != null)
 		{
