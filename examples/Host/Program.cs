@@ -31,7 +31,8 @@ public static class Program
 	}
 	
 	/// <summary>
-	/// Carries out one line; false, with one line said, when it names nothing, lacks its number or gives a field a value of another kind.
+	/// Carries out one line; false, with one line said, when it names nothing, lacks its number or
+	/// gives a field a value of another kind.
 	/// </summary>
 	static bool Run(GUIManager gui, string[] words)
 	{
