@@ -533,9 +533,9 @@ public class GUIManager : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Retries the mission by loading scene currentLevel + 1, after spending one energy. For wanted
-	/// missions, currentLevel 21-30 gives scenes 22-31, the same scenes MissionStart uses. For
-	/// example, Wanted 3 sets currentLevel 23 and loads scene 24.
+	/// Retries the mission by loading the scene MissionStart loads for it, after spending one
+	/// energy: scene currentLevel + 1, or 32 for story level 20. For wanted missions, currentLevel
+	/// 21-30 gives scenes 22-31. For example, Wanted 3 sets currentLevel 23 and loads scene 24.
 	/// </summary>
 	public void OnRestart()
 	{
@@ -548,7 +548,7 @@ public class GUIManager : MonoBehaviour
 		else
 		{
 			Time.timeScale = 1;
-			Application.LoadLevel(currentLevel + 1);
+			Application.LoadLevel(currentLevel == 20 ? 32 : currentLevel + 1);
 			GameManager.Instance.mainstate = GameManager.MainStates.GAME;
 		}
 		
@@ -3948,9 +3948,9 @@ public class GUIManager : MonoBehaviour
 			if(Preferences.Instance.ModernLocked == 0 && Preferences.Instance.TotalCoins>=5000)
 			{
 				Preferences.Instance.ModernLocked = 1;
-				// unlockedguns becomes the gun's position + 1. This count is what OnStartMission
-				// compares against the level thresholds.
-				Preferences.Instance.unlockedguns = 2;
+				// unlockedguns rises to the gun's position + 1 and never falls. This count is what
+				// OnStartMission compares against the level thresholds.
+				Preferences.Instance.unlockedguns = Mathf.Max(Preferences.Instance.unlockedguns, 2);
 				Preferences.Instance.TotalCoins -= 5000;
 				Preferences.Instance.SetPrefs();
 				OnModern ();
@@ -3970,7 +3970,7 @@ public class GUIManager : MonoBehaviour
 			if(Preferences.Instance.Q82Locked == 0 && Preferences.Instance.TotalCoins>=20000)
 			{
 				Preferences.Instance.Q82Locked = 1;
-				Preferences.Instance.unlockedguns = 3;
+				Preferences.Instance.unlockedguns = Mathf.Max(Preferences.Instance.unlockedguns, 3);
 				Preferences.Instance.TotalCoins -= 20000;
 				Preferences.Instance.SetPrefs();
 				OnQ82 ();
@@ -3987,7 +3987,7 @@ public class GUIManager : MonoBehaviour
 			if(Preferences.Instance.VHSLocked == 0 && Preferences.Instance.TotalCoins>=45000)
 			{
 				Preferences.Instance.VHSLocked = 1;
-				Preferences.Instance.unlockedguns = 4;
+				Preferences.Instance.unlockedguns = Mathf.Max(Preferences.Instance.unlockedguns, 4);
 				Preferences.Instance.TotalCoins -= 45000;
 				Preferences.Instance.SetPrefs();
 				OnVhs ();
@@ -4004,7 +4004,7 @@ public class GUIManager : MonoBehaviour
 			if(Preferences.Instance.FN2000Locked == 0 && Preferences.Instance.TotalCoins>=67500)
 			{
 				Preferences.Instance.FN2000Locked = 1;
-				Preferences.Instance.unlockedguns = 5;
+				Preferences.Instance.unlockedguns = Mathf.Max(Preferences.Instance.unlockedguns, 5);
 				Preferences.Instance.TotalCoins -= 67500;
 				Preferences.Instance.SetPrefs();
 				OnFn2000 ();
@@ -4022,7 +4022,7 @@ public class GUIManager : MonoBehaviour
 			if(Preferences.Instance.HK416Locked == 0 && Preferences.Instance.TotalCoins>=98000)
 			{
 				Preferences.Instance.HK416Locked = 1;
-				Preferences.Instance.unlockedguns = 6;
+				Preferences.Instance.unlockedguns = Mathf.Max(Preferences.Instance.unlockedguns, 6);
 				Preferences.Instance.TotalCoins -= 98000;
 				Preferences.Instance.SetPrefs();
 				OnHk416 ();
@@ -4041,7 +4041,7 @@ public class GUIManager : MonoBehaviour
 			if(Preferences.Instance.G36Locked == 0 && Preferences.Instance.TotalCoins>=132000)
 			{
 				Preferences.Instance.G36Locked = 1;
-				Preferences.Instance.unlockedguns = 7;
+				Preferences.Instance.unlockedguns = Mathf.Max(Preferences.Instance.unlockedguns, 7);
 				Preferences.Instance.TotalCoins -= 132000;
 				Preferences.Instance.SetPrefs();
 				OnG36 ();
@@ -4059,7 +4059,7 @@ public class GUIManager : MonoBehaviour
 			if(Preferences.Instance.XM8Locked == 0 && Preferences.Instance.TotalCoins>=155000)
 			{
 				Preferences.Instance.XM8Locked = 1;
-				Preferences.Instance.unlockedguns = 8;
+				Preferences.Instance.unlockedguns = Mathf.Max(Preferences.Instance.unlockedguns, 8);
 				Preferences.Instance.TotalCoins -= 155000;
 				Preferences.Instance.SetPrefs();
 				OnXm8 ();
@@ -4078,7 +4078,7 @@ public class GUIManager : MonoBehaviour
 			if(Preferences.Instance.M4A1Locked == 0 && Preferences.Instance.TotalCoins>=185000)
 			{
 				Preferences.Instance.M4A1Locked = 1;
-				Preferences.Instance.unlockedguns = 9;
+				Preferences.Instance.unlockedguns = Mathf.Max(Preferences.Instance.unlockedguns, 9);
 				Preferences.Instance.TotalCoins -= 185000;
 				Preferences.Instance.SetPrefs();
 				OnM4a1 ();
@@ -4095,7 +4095,7 @@ public class GUIManager : MonoBehaviour
 			if(Preferences.Instance.CowboyLocked == 0 && Preferences.Instance.TotalCoins>=199000)
 			{
 				Preferences.Instance.CowboyLocked = 1;
-				Preferences.Instance.unlockedguns = 10;
+				Preferences.Instance.unlockedguns = Mathf.Max(Preferences.Instance.unlockedguns, 10);
 				Preferences.Instance.TotalCoins -= 199000;
 				Preferences.Instance.SetPrefs();
 				OnCowboy ();
@@ -4114,7 +4114,7 @@ public class GUIManager : MonoBehaviour
 			if(Preferences.Instance.ColtLocked == 0 && Preferences.Instance.TotalCoins>=220000)
 			{
 				Preferences.Instance.ColtLocked = 1;
-				Preferences.Instance.unlockedguns = 11;
+				Preferences.Instance.unlockedguns = Mathf.Max(Preferences.Instance.unlockedguns, 11);
 				Preferences.Instance.TotalCoins -= 220000;
 				Preferences.Instance.SetPrefs();
 				OnColtM4 ();
@@ -4134,7 +4134,7 @@ public class GUIManager : MonoBehaviour
 			if(Preferences.Instance.Tar21Locked == 0 && Preferences.Instance.TotalCoins>= 295000)
 			{
 				Preferences.Instance.Tar21Locked = 1;
-				Preferences.Instance.unlockedguns = 12;
+				Preferences.Instance.unlockedguns = Mathf.Max(Preferences.Instance.unlockedguns, 12);
 				Preferences.Instance.TotalCoins -= 295000;
 				Preferences.Instance.SetPrefs();
 				OnTavTAr21 ();

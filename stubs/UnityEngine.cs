@@ -128,6 +128,14 @@ namespace UnityEngine
 		public static int frameCount;
 	}
 	
+	public static class Mathf
+	{
+		public static int Max(int a, int b)
+		{
+			return a > b ? a : b;
+		}
+	}
+	
 	public static class Screen
 	{
 		public static int sleepTimeout;

@@ -194,6 +194,8 @@ public class GUIManagerTests
 		Prefs.unlockedguns = 6;
 		StartStory(20);
 		Assert.Equal("32", Application.loadedLevelName);
+		gui.OnRestart();
+		Assert.Equal("32", Application.loadedLevelName);
 		
 		foreach (int wanted in new int[] { 1, 20 })
 		{
@@ -494,6 +496,7 @@ public class GUIManagerTests
 		Prefs.levels = 7;
 		Prefs.Wanted = 4;
 		Prefs.Tar21Index = 2;
+		Prefs.unlockedguns = 3;
 		Prefs.TotalCoins = 5000;
 		Prefs.SetPrefs();
 		Launch();
@@ -505,6 +508,7 @@ public class GUIManagerTests
 		gui.OnBuy();
 		Launch();
 		Assert.Equal(1, Prefs.ModernLocked);
+		Assert.Equal(3, Prefs.unlockedguns);
 		gui.EquipGun2();
 		Assert.Equal(1, PlayerPrefs.GetInt("CurrentGun"));
 		Assert.Equal(GameManager.MainStates.MISSION, State);
