@@ -909,7 +909,7 @@ public class GUIManager : MonoBehaviour
 	/// </summary>
 	public void OnWeapons()
 	{
-		int jksa = PlayerPrefs.GetInt ("CurrentGun",0);
+		int currentGun = PlayerPrefs.GetInt ("CurrentGun",0);
 		
 		Time.timeScale = 1;
 		
@@ -919,60 +919,60 @@ public class GUIManager : MonoBehaviour
 		
 		GameManager.Instance.mainstate = GameManager.MainStates.WEAPONS;
 		
-		if(jksa == 0)
+		if(currentGun == 0)
 		{
 			OnHunting ();	
 		}
 		
-		else if(jksa == 1)
+		else if(currentGun == 1)
 		{
 			OnModern ();
 		}
 		
-		else if(jksa == 2)
+		else if(currentGun == 2)
 		{
 			OnQ82 ();
 		}
 		
-		else if(jksa == 3)
+		else if(currentGun == 3)
 		{
 			OnVhs ();
 		}
 		
-		else if(jksa == 4)
+		else if(currentGun == 4)
 		{
 			OnFn2000 ();
 		}
 		
-		else if(jksa == 5)
+		else if(currentGun == 5)
 		{
 			OnHk416 ();
 		}
 		
-		else if(jksa == 6)
+		else if(currentGun == 6)
 		{
 			OnG36 ();
 		}
 		
-		else if(jksa == 7)
+		else if(currentGun == 7)
 		{
 			OnXm8 ();
 		}
 		
-		else if(jksa == 8)
+		else if(currentGun == 8)
 		{
 			OnM4a1 ();
 		}
 		
-		else if(jksa == 9)
+		else if(currentGun == 9)
 		{
 			OnCowboy ();
 		}
-		else if(jksa == 10)
+		else if(currentGun == 10)
 		{
 			OnColtM4 ();
 		}
-		else if(jksa == 11)
+		else if(currentGun == 11)
 		{
 			OnTavTAr21();
 		}
@@ -1209,60 +1209,60 @@ public class GUIManager : MonoBehaviour
 	/// Counts 11-20 reuse the card for count minus 10, but the heading still shows the real count.
 	/// For example, 13 shows "Wanted 13" with mission 3's text.
 	/// </summary>
-	public void WantedMissions(int a)
+	public void WantedMissions(int wanted)
 	{
-		if(a == 1 || a == 11)
+		if(wanted == 1 || wanted == 11)
 		{
-			WantedMission1 (a);
+			WantedMission1 (wanted);
 		}
 		
-		else if(a == 2 || a == 12)
+		else if(wanted == 2 || wanted == 12)
 		{
-			WantedMission2 (a);
+			WantedMission2 (wanted);
 		}
 		
-		else if(a == 3 || a == 13)
+		else if(wanted == 3 || wanted == 13)
 		{
-			WantedMission3 (a);
+			WantedMission3 (wanted);
 		}
 		
-		else if(a == 4 || a == 14)
+		else if(wanted == 4 || wanted == 14)
 		{
-			WantedMission4 (a);
+			WantedMission4 (wanted);
 		}
 		
-		else if(a == 5 || a == 15)
+		else if(wanted == 5 || wanted == 15)
 		{
-			WantedMission5 (a);
+			WantedMission5 (wanted);
 		}
 		
-		else if(a == 6 || a == 16)
+		else if(wanted == 6 || wanted == 16)
 		{
-			WantedMission6 (a);
+			WantedMission6 (wanted);
 		}
 		
-		else if(a == 7 || a == 17)
+		else if(wanted == 7 || wanted == 17)
 		{
-			WantedMission7 (a);
+			WantedMission7 (wanted);
 		}
 		
-		else if(a == 8 || a == 18)
+		else if(wanted == 8 || wanted == 18)
 		{
-			WantedMission8 (a);
+			WantedMission8 (wanted);
 		}
 		
-		else if(a == 9 || a == 19)
+		else if(wanted == 9 || wanted == 19)
 		{
-			WantedMission9 (a);
+			WantedMission9 (wanted);
 		}
 		
-		else if(a == 10 || a == 20)
+		else if(wanted == 10 || wanted == 20)
 		{
-			WantedMission10 (a);
+			WantedMission10 (wanted);
 		}
 	}
 	
-	public void WantedMission1(int b)
+	public void WantedMission1(int wanted)
 	{
 		// Wanted cards set currentLevel to 20 + their number, so OnRestart's currentLevel + 1
 		// loads scenes 22-31.
@@ -1270,106 +1270,106 @@ public class GUIManager : MonoBehaviour
 		// Every wanted mission pays a flat 1450, which is why MissionReward is a fixed string
 		// here.
 		CurrencyManager.Instance.missionCoins = 1450;
-		MissionNum.text = "Wanted " + b;
+		MissionNum.text = "Wanted " + wanted;
 		MissionHeading.text =  "Kill the wanted criminal";
 		MissionEnergy.text = "1";
 		MissionDesp.text = " a wanted guy is spotted in blue and black outfit, kill him before he disappears ";
 		MissionReward.text  =  "1450";
 	}
 	
-	public void WantedMission2(int b)
+	public void WantedMission2(int wanted)
 	{
 		currentLevel = 22;
 		CurrencyManager.Instance.missionCoins = 1450;
-		MissionNum.text = "Wanted " + b;
+		MissionNum.text = "Wanted " + wanted;
 		MissionHeading.text =  "Kill the wanted criminal";
 		MissionEnergy.text = "1";
 		MissionDesp.text = " a highly wanted criminal is spotted in brown and black dress, kill him before he disappears ";
 		MissionReward.text  =  "1450";
 	}
 	
-	public void WantedMission3(int b)
+	public void WantedMission3(int wanted)
 	{
 		currentLevel = 23;
 		CurrencyManager.Instance.missionCoins = 1450;
-		MissionNum.text = "Wanted " + b;
+		MissionNum.text = "Wanted " + wanted;
 		MissionHeading.text =  "Kill the wanted criminal";
 		MissionEnergy.text = "1";
 		MissionDesp.text = " 4 criminals have planned a meeting, kill the guy wearing blue and orange outfit before he reached to his partners.";
 		MissionReward.text  =  "1450";
 	}
 	
-	public void WantedMission4(int b)
+	public void WantedMission4(int wanted)
 	{
 		currentLevel = 24;
 		CurrencyManager.Instance.missionCoins = 1450;
-		MissionNum.text = "Wanted " + b;
+		MissionNum.text = "Wanted " + wanted;
 		MissionHeading.text =  "Kill the wanted criminal";
 		MissionEnergy.text = "1";
 		MissionDesp.text = "a kidnapper in green shirt is goig towards the phone booth to call for demanding the ransom money, kill him! ";
 		MissionReward.text  =  "1450";
 	}
 	
-	public void WantedMission5(int b)
+	public void WantedMission5(int wanted)
 	{
 		currentLevel = 25;
 		CurrencyManager.Instance.missionCoins = 1450;
-		MissionNum.text = "Wanted " + b;
+		MissionNum.text = "Wanted " + wanted;
 		MissionHeading.text =  "Kill the wanted criminal";
 		MissionEnergy.text = "1";
 		MissionDesp.text = " kill the guy with the bag! just kill him... ";
 		MissionReward.text  =  "1450";
 	}
 	
-	public void WantedMission6(int b)
+	public void WantedMission6(int wanted)
 	{
 		currentLevel = 26;
 		CurrencyManager.Instance.missionCoins = 1450;
-		MissionNum.text = "Wanted " + b;
+		MissionNum.text = "Wanted " + wanted;
 		MissionHeading.text =  "Kill the wanted criminal";
 		MissionEnergy.text = "1";
 		MissionDesp.text = " an escaped prisoner has robbed a guy with a gun and is now running away, kill him! ";
 		MissionReward.text  =  "1450";
 	}
 	
-	public void WantedMission7(int b)
+	public void WantedMission7(int wanted)
 	{
 		currentLevel = 27;
 		CurrencyManager.Instance.missionCoins = 1450;
-		MissionNum.text = "Wanted " + b;
+		MissionNum.text = "Wanted " + wanted;
 		MissionHeading.text =  "Kill the wanted criminal";
 		MissionEnergy.text = "1";
 		MissionDesp.text = "a serial killer, in red shirt, is assigned to kill the guy near the vending machine. kill the killer !";
 		MissionReward.text  =  "1450";
 	}
 	
-	public void WantedMission8(int b)
+	public void WantedMission8(int wanted)
 	{
 		currentLevel = 28;
 		CurrencyManager.Instance.missionCoins = 1450;
-		MissionNum.text = "Wanted " + b;
+		MissionNum.text = "Wanted " + wanted;
 		MissionHeading.text =  "Kill the wanted criminal";
 		MissionEnergy.text = "1";
 		MissionDesp.text = " a high profile wanted criminal is on the way to his home, kill him in the street! ";
 		MissionReward.text  =  "1450";
 	}
 	
-	public void WantedMission9(int b)
+	public void WantedMission9(int wanted)
 	{
 		currentLevel = 29;
 		CurrencyManager.Instance.missionCoins = 1450;
-		MissionNum.text = "Wanted " + b;
+		MissionNum.text = "Wanted " + wanted;
 		MissionHeading.text =  "Kill the wanted criminal";
 		MissionEnergy.text = "1";
 		MissionDesp.text = " a prisoner is moving on the over head bridge, kill him before he goes in town. ";
 		MissionReward.text  =  "1450";
 	}
 	
-	public void WantedMission10(int b)
+	public void WantedMission10(int wanted)
 	{
 		currentLevel = 30;
 		CurrencyManager.Instance.missionCoins = 1450;
-		MissionNum.text = "Wanted " + b;
+		MissionNum.text = "Wanted " + wanted;
 		MissionHeading.text =  "Kill the wanted criminal";
 		MissionEnergy.text = "1";
 		MissionDesp.text = " a serial killer is coming out from the back door of the pink building, identify, shoot and kill !";
@@ -1600,103 +1600,103 @@ public class GUIManager : MonoBehaviour
 	}
 
 
-	public void PrimaryMissions(int a)
+	public void PrimaryMissions(int level)
 	{
-		if(a == 1)
+		if(level == 1)
 		{
 			Primarymission1 ();
 		}
 		
-		else if(a == 2)
+		else if(level == 2)
 		{
 			Primarymission2 ();
 		}
 		
-		else if(a == 3)
+		else if(level == 3)
 		{
 			Primarymission3 ();
 		}
 		
-		else if(a == 4)
+		else if(level == 4)
 		{
 			Primarymission4 ();
 		}
 		
-		else if(a == 5)
+		else if(level == 5)
 		{
 			Primarymission5();
 		}
 		
-		else if(a == 6)
+		else if(level == 6)
 		{
 			Primarymission6 ();
 		}
 		
-		else if(a == 7)
+		else if(level == 7)
 		{
 			Primarymission7 ();
 		}
 		
-		else if(a == 8)
+		else if(level == 8)
 		{
 			Primarymission8 ();
 		}
 		
-		else if(a == 9)
+		else if(level == 9)
 		{
 			Primarymission9 ();
 		}
 		
-		else if(a == 10)
+		else if(level == 10)
 		{
 			Primarymission10 ();
 		}
 		
-		else if(a == 11)
+		else if(level == 11)
 		{
 			Primarymission11 ();
 		}
 		
-		else if(a == 12)
+		else if(level == 12)
 		{
 			Primarymission12 ();
 		}
 		
-		else if(a == 13)
+		else if(level == 13)
 		{
 			Primarymission13 ();
 		}
 		
-		else if(a == 14)
+		else if(level == 14)
 		{
 			Primarymission14();
 		}
 		
-		else if(a == 15)
+		else if(level == 15)
 		{
 			Primarymission15 ();
 		}
 		
-		else if(a == 16)
+		else if(level == 16)
 		{
 			Primarymission16 ();
 		}
 		
-		else if(a == 17)
+		else if(level == 17)
 		{
 			Primarymission17 ();
 		}
-		else if(a == 18)
+		else if(level == 18)
 		{
 			Primarymission18 ();
 		}
 		
-		else if(a == 19)
+		else if(level == 19)
 		{
 			Primarymission19 ();
 		}
 		
-		else if(a == 20)
+		else if(level == 20)
 		{
 			Primarymission20 ();
 		}
