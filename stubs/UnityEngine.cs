@@ -64,9 +64,9 @@ namespace UnityEngine
 		{
 			foreach (Component component in components)
 			{
-				if (component is T)
+				if (component is T found)
 				{
-					return (T)component;
+					return found;
 				}
 			}
 			return null;
@@ -77,9 +77,9 @@ namespace UnityEngine
 			T component = new T();
 			component.gameObject = this;
 			components.Add(component);
-			if (component is MonoBehaviour)
+			if (component is MonoBehaviour behaviour)
 			{
-				PlayerLoop.Add(component as MonoBehaviour);
+				PlayerLoop.Add(behaviour);
 			}
 			return component;
 		}

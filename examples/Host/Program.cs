@@ -88,10 +88,10 @@ public static class Program
 		FieldInfo[] fields = typeof(GUIManager).GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
 		Console.WriteLine("state " + GameManager.Instance.mainstate + " | scene " + Application.loadedLevelName + " | coins " + Preferences.Instance.TotalCoins
 			+ " | energy " + energyBarValue.Instance.lives + (GunHanddle.instance != null ? " | clip " + GunHanddle.instance.bullets : ""));
-		Console.WriteLine("panels: " + string.Join(" ", fields.Where(f => f.GetValue(gui) is GameObject && (f.GetValue(gui) as GameObject).activeSelf).Select(f => f.Name))
+		Console.WriteLine("panels: " + string.Join(" ", fields.Where(f => f.GetValue(gui) is GameObject panel && panel.activeSelf).Select(f => f.Name))
 			+ string.Join("", Enumerable.Range(0, gui.GunsinMenu.Length).Where(i => gui.GunsinMenu [i].activeSelf).Select(i => " model " + i)));
-		Console.WriteLine("highlighted: " + string.Join(" ", fields.Where(f => f.GetValue(gui) is GameObject && (f.GetValue(gui) as GameObject).GetComponent<Image>().color.a > 0).Select(f => f.Name)));
-		Console.WriteLine("labels: " + string.Join(" ", fields.Where(f => f.GetValue(gui) is Text && (f.GetValue(gui) as Text).text != "").Select(f => f.Name + "=\"" + (f.GetValue(gui) as Text).text + "\"")));
+		Console.WriteLine("highlighted: " + string.Join(" ", fields.Where(f => f.GetValue(gui) is GameObject button && button.GetComponent<Image>().color.a > 0).Select(f => f.Name)));
+		Console.WriteLine("labels: " + string.Join(" ", fields.Where(f => f.GetValue(gui) is Text label && label.text != "").Select(f => f.Name + "=\"" + (f.GetValue(gui) as Text).text + "\"")));
 		if (gui.WeaponsOBJ.activeSelf)
 		{
 			Console.WriteLine("sliders: " + string.Join(" ", fields.Where(f => f.Name.StartsWith("Weapon") && f.GetValue(gui) is Slider).Select(f => f.Name.Substring(6) + "=" + (f.GetValue(gui) as Slider).value.ToString("0.###", CultureInfo.InvariantCulture))));
